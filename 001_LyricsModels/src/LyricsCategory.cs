@@ -1,0 +1,6 @@
+namespace LyricsModels
+{
+    public class LyricsCategory
+    {
+    }
+}
