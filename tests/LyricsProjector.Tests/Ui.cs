@@ -1,0 +1,193 @@
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using LyricsApi;
+using LyricsModels;
+using LyricsProjector;
+using LyricsProjector.Classess.MachineInfo;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LyricsProjector.Tests
+{
+    // Runs a test on a window thread of its own, as the program runs, and answers the modal forms that open on it.
+    public sealed class Ui
+    {
+        public readonly List<string> Messages = new List<string>();
+        // How a modal form is answered; DialogResult.None leaves it open for now.
+        public Func<Form, DialogResult> Answer = form => DialogResult.OK;
+
+        // Mono's WindowsFormsSynchronizationContext posts to the first window thread: one thread serves all tests.
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Tests = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Ui Current;
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
+                answering.Tick += (sender, e) => Current?.AnswerModalForms();
+                answering.Start();
+                foreach (Action test in Tests.GetConsumingEnumerable())
+                    test();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action<Ui> test)
+        {
+            Exception failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                Tests.Add(() =>
+                {
+                    try
+                    {
+                        Current = new Ui();
+                        TestApi.Start();
+                        test(Current);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private void AnswerModalForms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+            {
+                if (form.GetType().Name == "MessageBoxForm" && form.Tag == null)
+                {
+                    form.Tag = form.Get<string>("msgbox_text");
+                    Messages.Add((string)form.Tag);
+                }
+                form.DialogResult = Answer(form);
+            }
+        }
+
+        // Lets the window thread run until done says so.
+        public void WaitFor(Func<bool> done, int seconds = 20)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > until)
+                    throw new TimeoutException("Waited " + seconds + " s in vain; messages: " + string.Join(" | ", Messages));
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public void Await(object task)
+        {
+            WaitFor(() => ((System.Threading.Tasks.Task)task).IsCompleted);
+            ((System.Threading.Tasks.Task)task).Wait();
+        }
+
+        // The real Form1, shown without its Load, holding what a valid licence leaves behind Form1_Load's check:
+        // the registration, the client's address from the Api setting, the display settings, the languages.
+        public Form1 LicensedForm1()
+        {
+            Form1 form = new Form1();
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
+            form.Set("r", new RegistrationModel { RegistrationID = 7, RegisteredUser = "Test Church", MacAddress = new GetInfo().GetMACAddress(), JWTToken = "token", RegistrationExpiry = DateTime.Now.AddYears(1) });
+            HttpClient client = form.Get<HttpClient>("client");
+            SettingsClass sc = new SettingsClass();
+            if (client.BaseAddress == null)
+                client.BaseAddress = new Uri(sc.GetSettings("Api"));
+            form.Set("Validated", true);
+            form.Set("SelectedLyricsList", new List<LyricsModel>());
+            form.Set("InitialBackgroundColor", sc.GetSettings("BackgroundColor"));
+            form.Set("InitialFontColor", sc.GetSettings("FontColor"));
+            form.Set("InitialBackgroundImage", sc.GetSettings("BackgroundImage"));
+            form.Set("BackgroundColor", Convert.ToInt32(sc.GetSettings("BackgroundColor")));
+            form.Set("FontColor", Convert.ToInt32(sc.GetSettings("FontColor")));
+            form.Get<OpenFileDialog>("openFileDialog1").FileName = sc.GetSettings("BackgroundImage");
+            form.Set("InitialHAlignment", Convert.ToInt32(sc.GetSettings("HAlign")));
+            form.Set("InitialVAlignment", Convert.ToInt32(sc.GetSettings("VAlign")));
+            form.Get<ComboBox>("cbxAlignment").SelectedIndex = SecondaryScreen.Halign = Convert.ToInt32(sc.GetSettings("HAlign"));
+            form.Get<ComboBox>("cbxVAlignment").SelectedIndex = SecondaryScreen.Valign = Convert.ToInt32(sc.GetSettings("VAlign"));
+            System.Drawing.FontStyle style = sc.GetSettings("FontStyle") == "Bold" ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular;
+            SecondaryScreen.SongFont = new System.Drawing.Font(sc.GetSettings("FontName"), Convert.ToSingle(sc.GetSettings("FontSize")), style);
+            form.Set("InitialFont", SecondaryScreen.SongFont);
+            form.Get<Label>("lblDisplay").Font = SecondaryScreen.SongFont;
+            form.Get<System.Windows.Forms.Timer>("FormTimer").Enabled = true;
+            form.Show();
+            Await(form.Call("GetLanguages"));
+            return form;
+        }
+    }
+
+    // The web API stand-in for the tests: on a free 127.0.0.1 port, from a copy of its shipped data, reached through the Api setting.
+    public static class TestApi
+    {
+        private static string Api;
+
+        public static void Start()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(folder, "Settings.shipped.xml"), Path.Combine(folder, "Settings.xml"), true);
+            if (Api == null)
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                Api = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+                free.Stop();
+                string data = Path.GetTempFileName();
+                File.Copy(Path.Combine(folder, "lyrics-data.json"), data, true);
+                new LyricsApiServer(data, Api).Start();
+            }
+            new SettingsClass().UpdateXML("Api", Api);
+        }
+    }
+
+    public static class Reflect
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
+
+        private static MemberInfo Member(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                MemberInfo member = (MemberInfo)type.GetField(name, Any) ?? type.GetProperty(name, Any);
+                if (member != null)
+                    return member;
+            }
+            throw new MissingMemberException(name);
+        }
+
+        public static T Get<T>(this object target, string name)
+        {
+            MemberInfo member = Member(target.GetType(), name);
+            return (T)(member is FieldInfo field ? field.GetValue(target) : ((PropertyInfo)member).GetValue(target));
+        }
+
+        public static void Set(this object target, string name, object value)
+        {
+            MemberInfo member = Member(target.GetType(), name);
+            if (member is FieldInfo field)
+                field.SetValue(target, value);
+            else
+                ((PropertyInfo)member).SetValue(target, value);
+        }
+
+        public static object Call(this object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, Any).Invoke(target, args);
+        }
+    }
+}
