@@ -1,21 +1,55 @@
 using System.Drawing;
+using System.Net.Http;
 using LyricsModels;
-using Syncfusion.WinForms.DataGrid;
-using Syncfusion.WinForms.DataGrid.Events;
 
 namespace LyricsProjector.Tests
 {
     // One test a job of JOBS.md, through Form1 as Program joins it.
     public class JobTests
     {
-        // Job 1: started as a user starts it, the licence check refuses and the program exits.
-        [Fact]
-        public void StartWithoutRegistrationSaysUnlicensedAndExits()
+        // Job 1: started as a user starts it, the licence check refuses and the program exits: without registration
+        // keys, and with them, when the licence server refuses.
+        [Theory]
+        [InlineData("")]
+        [InlineData("church@example.org")]
+        public void StartSaysUnlicensedAndExits(string registration)
         {
             Ui.Run(ui =>
             {
+                SettingsClass sc = new SettingsClass();
+                foreach (string key in new[] { "EmailAddress", "RegisteredName", "Registration" })
+                    sc.UpdateXML(key, registration);
                 typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
                 Assert.Equal(new[] { "This version of Worship Wave is Unlicensed." }, ui.Messages);
+            });
+        }
+
+        // Job 2: the update check offers a newer version, and says so when the update server cannot be reached.
+        [Fact]
+        public void UpdateCheckOffersNewVersion()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                var handler = (AutoUpdaterDotNET.AutoUpdater.CheckForUpdateEventHandler)Delegate.CreateDelegate(
+                    typeof(AutoUpdaterDotNET.AutoUpdater.CheckForUpdateEventHandler), form, "AutoUpdaterOnCheckForUpdateEvent");
+                AutoUpdaterDotNET.AutoUpdater.CheckForUpdateEvent += handler;
+                string feed = Path.GetTempFileName();
+                File.WriteAllText(feed, "<item><version>99.1.0.0</version><url>http://127.0.0.1/setup.exe</url></item>");
+                ui.Answer = f => DialogResult.Cancel;
+                try
+                {
+                    AutoUpdaterDotNET.AutoUpdater.Start(new Uri(feed).AbsoluteUri);
+                    ui.WaitFor(() => ui.Messages.Count == 1);
+                    AutoUpdaterDotNET.AutoUpdater.Start(new Uri(feed + ".missing").AbsoluteUri);
+                    ui.WaitFor(() => ui.Messages.Count == 2);
+                }
+                finally
+                {
+                    AutoUpdaterDotNET.AutoUpdater.CheckForUpdateEvent -= handler;
+                }
+                Assert.StartsWith("There is new version 99.1.0.0 available. You are using version ", ui.Messages[0]);
+                Assert.StartsWith("There is a problem reaching update server", ui.Messages[1]);
             });
         }
 
@@ -28,6 +62,116 @@ namespace LyricsProjector.Tests
                 Form1 form = ui.LicensedForm1();
                 var languages = form.Get<ComboBox>("cbxLanguage").Items.Cast<LyricsLanguage>().Select(l => l.LanguageName);
                 Assert.Equal(new[] { "Select One", "Selected Songs", "English", "Deutsch", "Latina" }, languages);
+            });
+        }
+
+        // Job 4: the grid lists the language's songs by name only, leaving out those already in the selected list.
+        [Fact]
+        public void BrowseListsSongsNotYetSelected()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "Deutsch");
+                Assert.Equal(new[] { "Stille Nacht (Silent Night)" }, form.Songs().Select(s => s.CombinedHeader));
+                ui.ChooseLanguage(form, "English");
+                form.SelectSong("Amazing Grace");
+                form.Call("btnAddtoSelectedSongs_Click", null, EventArgs.Empty);
+                ui.ChooseLanguage(form, "English");
+                Assert.DoesNotContain("Amazing Grace", form.Songs().Select(s => s.SongHeader));
+                Assert.Contains("Blessed Assurance", form.Songs().Select(s => s.SongHeader));
+                Assert.Equal(new[] { "Song" }, form.Grid().Columns.Where(c => c.Visible).Select(c => c.HeaderText));
+            });
+        }
+
+        // Job 5
+        [Fact]
+        public void SearchFindsSongsByTitle()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "English");
+                form.Get<TextBox>("textBox1").Text = "what";
+                Assert.Equal(new[] { "What a Friend We Have in Jesus" }, form.Songs().Select(s => s.SongHeader));
+            });
+        }
+
+        // Job 6: a click on a song shows its names and a box with a button for its chorus and each stanza.
+        [Fact]
+        public void SelectedSongShowsChorusAndStanzas()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "Latina");
+                LyricsModel song = form.SelectSong("Adeste Fideles");
+                Assert.Equal("O Come, All Ye Faithful", form.Get<TextBox>("txtSongNameinEnglish").Text);
+                Panel parts = form.Get<Panel>("grpSelectedSong");
+                Assert.Equal(new[] { "C", "1" }, parts.Controls.OfType<Button>().Select(b => b.Text));
+                Assert.Equal(song.Chorus, parts.Controls["lblc"].Text);
+                Assert.True(((RichTextBox)parts.Controls["lbl1"]).ReadOnly);
+            });
+        }
+
+        // Job 7: a part's button or key puts it on the preview and the extended screen; Clear Display clears both.
+        [Fact]
+        public void PartIsProjectedAndCleared()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "English");
+                LyricsModel song = form.SelectSong("Blessed Assurance");
+                form.Call("button1_Click", null, EventArgs.Empty);
+                Label preview = form.Get<Label>("lblDisplay");
+                Label screen = Steps.Screen().Get<Label>("lblDisplay");
+                form.PartButton("1").PerformClick();
+                ui.WaitFor(() => preview.Text == song.Stanza1 && screen.Text == song.Stanza1);
+                form.Call("ProcessCmdKey", new Message(), Keys.C);
+                ui.WaitFor(() => preview.Text == song.Chorus && screen.Text == song.Chorus);
+                form.Call("button2_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => preview.Text == " " && screen.Text == " ");
+            });
+        }
+
+        // Job 8
+        [Fact]
+        public void ExtendedScreenOpensOnSecondMonitorAndCloses()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                form.Call("button1_Click", null, EventArgs.Empty);
+                Assert.Equal(System.Windows.Forms.Screen.AllScreens.Single(s => !s.Primary).Bounds, Steps.Screen().Bounds);
+                Assert.Equal("Active", form.Get<Label>("lblActive").Text);
+                form.Call("button1_Click", null, EventArgs.Empty);
+                Assert.Null(Steps.Screen());
+                Assert.Equal("Open Extended Screen", form.Get<Button>("button1").Text);
+            });
+        }
+
+        // Job 9: the font from the font dialog and the colours from the colour dialogs reach the preview and the screen.
+        [Fact]
+        public void FontAndColoursReachPreviewAndScreen()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                form.Call("button1_Click", null, EventArgs.Empty);
+                Label preview = form.Get<Label>("lblDisplay");
+                Label screen = Steps.Screen().Get<Label>("lblDisplay");
+                Font chosen = new Font(FontFamily.GenericSerif, 36);
+                form.Get<FontDialog>("fontDialog1").Font = chosen;
+                form.Call("button5_Click_1", null, EventArgs.Empty);
+                ui.WaitFor(() => screen.Font.Equals(chosen));
+                Assert.Equal("Font Name:" + chosen.Name, form.Get<Label>("lblFontName").Text);
+                ui.Answer = f => { form.Get<ColorDialog>("colorDialog1").Color = Color.Navy; return DialogResult.OK; };
+                form.Call("btnBackgroundColor_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => screen.BackColor.ToArgb() == Color.Navy.ToArgb() && preview.BackColor.ToArgb() == Color.Navy.ToArgb());
+                ui.Answer = f => { form.Get<ColorDialog>("colorDialog1").Color = Color.Gold; return DialogResult.OK; };
+                form.Call("btnForeColor_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => screen.ForeColor.ToArgb() == Color.Gold.ToArgb() && preview.ForeColor.ToArgb() == Color.Gold.ToArgb());
             });
         }
     }

@@ -191,3 +191,37 @@ namespace LyricsProjector.Tests
         }
     }
 }
+
+namespace LyricsProjector.Tests
+{
+    // The user's steps in Form1, each through Form1's own handlers.
+    public static class Steps
+    {
+        public static Syncfusion.WinForms.DataGrid.SfDataGrid Grid(this Form1 form) => form.Get<Syncfusion.WinForms.DataGrid.SfDataGrid>("sfGrid");
+
+        public static List<LyricsModel> Songs(this Form1 form) => form.Grid().View.Records.Cast<LyricsModel>().ToList();
+
+        public static void ChooseLanguage(this Ui ui, Form1 form, string name)
+        {
+            ComboBox languages = form.Get<ComboBox>("cbxLanguage");
+            languages.SelectedIndex = languages.Items.Cast<LyricsLanguage>().ToList().FindIndex(l => l.LanguageName == name);
+            form.Set("LyricsList", null);
+            form.Call("cbxLanguage_SelectionChangeCommitted", languages, EventArgs.Empty);
+            if (languages.SelectedIndex > 1)
+                ui.WaitFor(() => form.Get<List<LyricsModel>>("LyricsList") != null && form.Grid().DataSource == form.Get<List<LyricsModel>>("LyricsList"));
+        }
+
+        // A click on the song's row.
+        public static LyricsModel SelectSong(this Form1 form, string name)
+        {
+            LyricsModel song = form.Songs().First(s => s.SongHeader == name);
+            form.Grid().SelectedItem = song;
+            form.Call("sfGrid_SelectionChanged", form.Grid(), new Syncfusion.WinForms.DataGrid.Events.SelectionChangedEventArgs());
+            return song;
+        }
+
+        public static Button PartButton(this Form1 form, string text) => form.Get<Panel>("grpSelectedSong").Controls.OfType<Button>().First(b => b.Text == text);
+
+        public static Form Screen() => Application.OpenForms["SecondaryScreen"];
+    }
+}
