@@ -174,5 +174,136 @@ namespace LyricsProjector.Tests
                 ui.WaitFor(() => screen.ForeColor.ToArgb() == Color.Gold.ToArgb() && preview.ForeColor.ToArgb() == Color.Gold.ToArgb());
             });
         }
+
+        // Job 10: a new song, saved, is listed when its language is chosen again.
+        [Fact]
+        public void NewSongIsSavedToServer()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                string name = "New Song " + Guid.NewGuid();
+                form.Call("button5_Click", null, EventArgs.Empty);
+                form.Get<TextBox>("txtSongName").Text = name;
+                form.Get<Panel>("grpSelectedSong").Controls["lbl1"].Text = "A new stanza";
+                form.Call("btnSave_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => ui.Messages.Count == 1);
+                Assert.Equal("Save Successfull.", ui.Messages[0]);
+                ui.ChooseLanguage(form, "English");
+                Assert.Equal("A new stanza", form.Songs().Single(s => s.SongHeader == name).Stanza1);
+            });
+        }
+
+        // Job 11: songs added by button and by double click are listed under Selected Songs, in order; Remove takes one out.
+        [Fact]
+        public void SelectedSongsListAddsShowsAndRemoves()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "English");
+                form.SelectSong("Amazing Grace");
+                form.Call("btnAddtoSelectedSongs_Click", null, EventArgs.Empty);
+                form.SelectSong("Blessed Assurance");
+                form.Call("sfGrid_CellDoubleClick", form.Grid(), new Syncfusion.WinForms.DataGrid.Events.CellClickEventArgs());
+                ui.ChooseLanguage(form, "Selected Songs");
+                Assert.Equal(new[] { "Amazing Grace", "Blessed Assurance" }, form.Songs().Select(s => s.SongHeader));
+                Assert.Equal(new[] { "Order", "Song" }, form.Grid().Columns.Where(c => c.Visible).Select(c => c.HeaderText));
+                form.SelectSong("Amazing Grace");
+                form.Call("btnRemoveFromSelectedList_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1 }, form.Songs().Select(s => s.ListIndex));
+            });
+        }
+
+        // Job 12 and 13: the selected list is saved under the name asked, and opened again.
+        [Fact]
+        public void SelectedListIsSavedAndOpened()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                string name = "Sunday " + Guid.NewGuid();
+                ui.ChooseLanguage(form, "English");
+                form.SelectSong("What a Friend We Have in Jesus");
+                form.Call("btnAddtoSelectedSongs_Click", null, EventArgs.Empty);
+                ui.Answer = f => { if (f is SelectionListName dialog) dialog.txtListName.Text = name; return DialogResult.OK; };
+                form.Call("btnSaveList_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => ui.Messages.Count == 1);
+                Assert.Equal("Save Successfull.", ui.Messages[0]);
+                ui.ChooseLanguage(form, "Selected Songs");
+                form.Call("btnNewList_Click", null, EventArgs.Empty);
+                Assert.Empty(form.Songs());
+                ui.Answer = OpenList(name);
+                form.Call("btnOpenList_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => form.Songs().Count == 1);
+                Assert.Equal("What a Friend We Have in Jesus", form.Songs()[0].SongHeader);
+                Assert.NotEqual(0, form.AgendaID);
+            });
+        }
+
+        // Answers the Open List dialog with the list of that name, once the lists are loaded.
+        public static Func<Form, DialogResult> OpenList(string name) => f =>
+        {
+            ListBox lists = f.Get<ListBox>("lstAgendas");
+            Agenda agenda = lists.Items.Cast<Agenda>().FirstOrDefault(a => a.AgendaName == name);
+            if (agenda == null)
+                return DialogResult.None;
+            lists.SelectedItem = agenda;
+            f.Get<Button>("btnOK").PerformClick();
+            return f.DialogResult;
+        };
+
+        // Job 14: on close, changed display settings are offered for saving, and Yes writes them.
+        [Fact]
+        public void ClosingOffersToSaveChangedSettings()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                form.Get<ComboBox>("cbxAlignment").SelectedIndex = 2;
+                form.Call("cbxAlignment_SelectionChangeCommitted", null, EventArgs.Empty);
+                ui.Answer = f => DialogResult.Yes;
+                form.Close();
+                Assert.Equal(new[] { "Your lyrics projection settings have changed. Do you want to save these changes." }, ui.Messages);
+                Assert.Equal("2", new SettingsClass().GetSettings("HAlign"));
+            });
+        }
+
+        // Job 15: the links are opened by the shell. Mono's shell runs a URL that it finds as a program on the PATH:
+        // the test puts a program there for each link, which notes that it was opened.
+        [Fact]
+        public void LinksOpenInBrowser()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                string opened = Path.Combine(folder, "opened");
+                string[] links = { "https://lyrics-site.example/LyricsView/1", "https://www.quillpad.in/index.html", "https://forms.office.com/Pages/ResponsePage.aspx?id=FEEDBACK_FORM_ID_PLACEHOLDER" };
+                foreach (string link in links)
+                {
+                    string program = Path.Combine(folder, link.Replace("//", "/"));
+                    Directory.CreateDirectory(Path.GetDirectoryName(program));
+                    File.WriteAllText(program, "#!/bin/sh\necho " + link + " >> " + opened + "\n");
+                    System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
+                }
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+                try
+                {
+                    ui.ChooseLanguage(form, "English");
+                    form.SelectSong("Amazing Grace");
+                    form.Call("lblLink_LinkClicked", null, null);
+                    form.Call("linkLabel1_LinkClicked", null, null);
+                    form.Call("linkLabel2_LinkClicked", null, null);
+                    ui.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 3);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                Assert.Equal(links, File.ReadAllLines(opened));
+            });
+        }
     }
 }
