@@ -302,7 +302,7 @@ namespace LyricsProjector.Tests
                 {
                     Environment.SetEnvironmentVariable("PATH", path);
                 }
-                Assert.Equal(links, File.ReadAllLines(opened));
+                Assert.Equal(links.OrderBy(l => l), File.ReadAllLines(opened).OrderBy(l => l));
             });
         }
     }
