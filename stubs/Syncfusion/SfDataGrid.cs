@@ -33,7 +33,7 @@ namespace Syncfusion.WinForms.DataGrid
             Controls.Add(grid);
             grid.SelectionChanged += (sender, e) =>
             {
-                if (!selectingByCode && grid.Focused)
+                if (!selectingByCode && grid.Focused && SelectedIndex >= 0)
                     SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             };
             grid.CellDoubleClick += (sender, e) =>
