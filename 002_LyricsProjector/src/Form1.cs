@@ -145,6 +145,8 @@ namespace LyricsProjector
                     rt.BackColor = Color.White;
                 }
             }
+            if (SelectedSong == null && keyData != "Add" && keyData != "Subtract")
+                return;
             switch (keyData)
             {
                 case "C":

@@ -26,14 +26,18 @@ namespace Syncfusion.WinForms.DataGrid
         };
         private object dataSource;
         private bool selectingByCode;
+        private bool clicking;
 
         public SfDataGrid()
         {
             Style = new DataGridStyle(grid);
             Controls.Add(grid);
+            // SelectionChanged is raised for a row that the user selects with the mouse, not for one that code selects.
+            grid.MouseDown += (sender, e) => clicking = true;
+            grid.MouseUp += (sender, e) => clicking = false;
             grid.SelectionChanged += (sender, e) =>
             {
-                if (!selectingByCode && grid.Focused && SelectedIndex >= 0)
+                if (!selectingByCode && clicking && SelectedIndex >= 0)
                     SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             };
             grid.CellDoubleClick += (sender, e) =>

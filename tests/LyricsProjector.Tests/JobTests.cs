@@ -84,16 +84,18 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 5
+        // Job 5: typed key by key with no song selected, "Search within song" lists the songs holding the word.
         [Fact]
-        public void SearchFindsSongsByTitle()
+        public void SearchFindsSongsByTypedWord()
         {
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
                 ui.ChooseLanguage(form, "English");
-                form.Get<TextBox>("textBox1").Text = "what";
-                Assert.Equal(new[] { "What a Friend We Have in Jesus" }, form.Songs().Select(s => s.SongHeader));
+                form.Get<CheckBox>("chkSearchWithin").Checked = true;
+                form.Get<TextBox>("textBox1").Type("grace");
+                Assert.Equal("grace", form.Get<TextBox>("textBox1").Text);
+                Assert.Equal(new[] { "Amazing Grace" }, form.Songs().Select(s => s.SongHeader));
             });
         }
 

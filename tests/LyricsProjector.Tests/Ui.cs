@@ -211,13 +211,27 @@ namespace LyricsProjector.Tests
                 ui.WaitFor(() => form.Get<List<LyricsModel>>("LyricsList") != null && form.Grid().DataSource == form.Get<List<LyricsModel>>("LyricsList"));
         }
 
-        // A click on the song's row.
+        // A click on the song's row, through the grid's own mouse handling.
         public static LyricsModel SelectSong(this Form1 form, string name)
         {
             LyricsModel song = form.Songs().First(s => s.SongHeader == name);
-            form.Grid().SelectedItem = song;
-            form.Call("sfGrid_SelectionChanged", form.Grid(), new Syncfusion.WinForms.DataGrid.Events.SelectionChangedEventArgs());
+            DataGridView rows = (DataGridView)form.Grid().Controls[0];
+            System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns["CombinedHeader"].Index, form.Songs().IndexOf(song), false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            rows.Call("OnMouseDown", click);
+            rows.Call("OnMouseUp", click);
             return song;
+        }
+
+        // Keys typed in a box: each goes through the window's key path (PreProcessMessage, so ProcessCmdKey), then is typed.
+        public static void Type(this TextBox box, string text)
+        {
+            foreach (char key in text)
+            {
+                Message down = Message.Create(box.Handle, 0x0100, (IntPtr)char.ToUpper(key), IntPtr.Zero);
+                if (!box.PreProcessMessage(ref down))
+                    box.Call("WndProc", Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero));
+            }
         }
 
         public static Button PartButton(this Form1 form, string text) => form.Get<Panel>("grpSelectedSong").Controls.OfType<Button>().First(b => b.Text == text);
