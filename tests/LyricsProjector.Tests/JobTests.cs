@@ -265,7 +265,7 @@ namespace LyricsProjector.Tests
                 form.Get<ComboBox>("cbxAlignment").SelectedIndex = 2;
                 form.Call("cbxAlignment_SelectionChangeCommitted", null, EventArgs.Empty);
                 ui.Answer = f => DialogResult.Yes;
-                form.Close();
+                form.CloseUnderRun();
                 Assert.Equal(new[] { "Your lyrics projection settings have changed. Do you want to save these changes." }, ui.Messages);
                 Assert.Equal("2", new SettingsClass().GetSettings("HAlign"));
             });

@@ -157,7 +157,7 @@ namespace LyricsProjector.Tests
                 if (changed)
                     form.Get<ComboBox>("cbxVAlignment").SelectedIndex = 2;
                 ui.Answer = f => DialogResult.No;
-                form.Close();
+                form.CloseUnderRun();
                 Assert.Equal(changed ? 1 : 0, ui.Messages.Count);
                 Assert.Equal(settings, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.xml")));
             });

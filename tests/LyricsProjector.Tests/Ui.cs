@@ -234,6 +234,14 @@ namespace LyricsProjector.Tests
             }
         }
 
+        // Closes Form1 inside its own message loop, as the program runs it, so that the Application.Exit of Form1_FormClosed
+        // ends that loop and leaves no quit behind for the next modal form.
+        public static void CloseUnderRun(this Form1 form)
+        {
+            form.BeginInvoke(new Action(form.Close));
+            Application.Run(form);
+        }
+
         public static Button PartButton(this Form1 form, string text) => form.Get<Panel>("grpSelectedSong").Controls.OfType<Button>().First(b => b.Text == text);
 
         public static Form Screen() => Application.OpenForms["SecondaryScreen"];
