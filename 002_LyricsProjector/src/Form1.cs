@@ -131,7 +131,8 @@ namespace LyricsProjector
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            KeyPress(keyData.ToString());
+            if (!(FromHandle(msg.HWnd) is TextBoxBase textBox) || textBox.ReadOnly)
+                KeyPress(keyData.ToString());
             return base.ProcessCmdKey(ref msg, keyData);
         }
         private void KeyPress(string keyData)
@@ -472,6 +473,8 @@ namespace LyricsProjector
         }
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
+            if (LyricsList == null)
+                return;
             if (chkSearchWithin.Checked)
             {
                 sfGrid.DataSource = LyricsList.FindAll(bk => (bk.SonginEnglish.ToLower()).Contains(textBox1.Text.ToLower()));
@@ -1199,6 +1202,8 @@ namespace LyricsProjector
                     {
                         a.AgendaName = sln.txtListName.Text;
                     }                    
+                    else
+                        return;
                 }
                 else
                 {

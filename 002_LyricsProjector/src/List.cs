@@ -24,8 +24,15 @@ namespace LyricsProjector
                 client.BaseAddress = new Uri(sc.GetSettings("Api"));
                 if (!string.IsNullOrEmpty(JWTToken))
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", JWTToken.Replace("\"", ""));
-                lstAgendas.DataSource = await client.GetFromJsonAsync<List<Agenda>>("WinApp/" + RegistrationID.ToString() + "/LyricsApp_GetAllAgendas");
-                lstAgendas.DisplayMember = "AgendaName";
+                try
+                {
+                    lstAgendas.DataSource = await client.GetFromJsonAsync<List<Agenda>>("WinApp/" + RegistrationID.ToString() + "/LyricsApp_GetAllAgendas");
+                    lstAgendas.DisplayMember = "AgendaName";
+                }
+                catch (HttpRequestException ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("An error occured while loading the lists." + ex.Message, "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         private void btnOK_Click(object sender, EventArgs e)

@@ -84,18 +84,24 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 5: typed key by key with no song selected, "Search within song" lists the songs holding the word.
+        // Job 5: typed key by key, begun before a language is chosen, "Search within song" lists the songs holding the
+        // word; the keys typed in the box project nothing of the song shown.
         [Fact]
         public void SearchFindsSongsByTypedWord()
         {
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
+                TextBox search = form.Get<TextBox>("textBox1");
+                search.Type("g");
                 ui.ChooseLanguage(form, "English");
+                form.SelectSong("Blessed Assurance");
                 form.Get<CheckBox>("chkSearchWithin").Checked = true;
-                form.Get<TextBox>("textBox1").Type("grace");
-                Assert.Equal("grace", form.Get<TextBox>("textBox1").Text);
+                search.Type("race");
+                Assert.Equal("grace", search.Text);
                 Assert.Equal(new[] { "Amazing Grace" }, form.Songs().Select(s => s.SongHeader));
+                ui.WaitFor(() => form.Get<string>("KeyString") == "");
+                Assert.Equal("", form.Get<Label>("lblDisplay").Text);
             });
         }
 
@@ -217,7 +223,8 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 12 and 13: the selected list is saved under the name asked, and opened again.
+        // Job 12 and 13: the selected list is saved under the name asked, and opened again; with the server out of reach,
+        // Open List says so.
         [Fact]
         public void SelectedListIsSavedAndOpened()
         {
@@ -240,6 +247,11 @@ namespace LyricsProjector.Tests
                 ui.WaitFor(() => form.Songs().Count == 1);
                 Assert.Equal("What a Friend We Have in Jesus", form.Songs()[0].SongHeader);
                 Assert.NotEqual(0, form.AgendaID);
+                new SettingsClass().UpdateXML("Api", TestApi.FreeAddress());
+                ui.Answer = f => f is List && ui.Messages.Count == 1 ? DialogResult.None : DialogResult.Cancel;
+                form.Call("btnOpenList_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => ui.Messages.Count == 2 && Application.OpenForms["List"] == null);
+                Assert.StartsWith("An error occured while loading the lists.", ui.Messages[1]);
             });
         }
 

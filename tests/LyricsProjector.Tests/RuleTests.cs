@@ -104,7 +104,8 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // A song without a name and a new list without a name are refused, and Form1 shows the server's message.
+        // A song without a name and a new list without a name are refused, and Form1 shows the server's message; a list
+        // whose name is not given, the dialog cancelled, is not saved.
         [Fact]
         public void FailedSavesShowServersMessage()
         {
@@ -118,6 +119,9 @@ namespace LyricsProjector.Tests
                 form.SelectSong("Adeste Fideles");
                 form.Call("btnAddtoSelectedSongs_Click", null, EventArgs.Empty);
                 ui.Answer = f => DialogResult.Cancel;
+                form.Call("btnSaveList_Click", null, EventArgs.Empty);
+                Assert.Throws<TimeoutException>(() => ui.WaitFor(() => ui.Messages.Count == 2, 2));
+                ui.Answer = f => DialogResult.OK;
                 form.Call("btnSaveList_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => ui.Messages.Count == 2);
                 Assert.Equal(new[] { "An error occured while saving.The song needs a name.", "An error occured while saving.The list needs a name." }, ui.Messages);

@@ -143,15 +143,22 @@ namespace LyricsProjector.Tests
             File.Copy(Path.Combine(folder, "Settings.shipped.xml"), Path.Combine(folder, "Settings.xml"), true);
             if (Api == null)
             {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                Api = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-                free.Stop();
+                Api = FreeAddress();
                 string data = Path.GetTempFileName();
                 File.Copy(Path.Combine(folder, "lyrics-data.json"), data, true);
                 new LyricsApiServer(data, Api).Start();
             }
             new SettingsClass().UpdateXML("Api", Api);
+        }
+
+        // An address on 127.0.0.1 where nothing listens.
+        public static string FreeAddress()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            return address;
         }
     }
 
