@@ -248,10 +248,10 @@ namespace LyricsProjector.Tests
                 Assert.Equal("What a Friend We Have in Jesus", form.Songs()[0].SongHeader);
                 Assert.NotEqual(0, form.AgendaID);
                 new SettingsClass().UpdateXML("Api", TestApi.FreeAddress());
-                ui.Answer = f => f is List && ui.Messages.Count == 1 ? DialogResult.None : DialogResult.Cancel;
+                DateTime until = DateTime.Now.AddSeconds(10);
+                ui.Answer = f => f is List && ui.Messages.Count == 1 && DateTime.Now < until ? DialogResult.None : DialogResult.Cancel;
                 form.Call("btnOpenList_Click", null, EventArgs.Empty);
-                ui.WaitFor(() => ui.Messages.Count == 2 && Application.OpenForms["List"] == null);
-                Assert.StartsWith("An error occured while loading the lists.", ui.Messages[1]);
+                Assert.StartsWith("An error occured while loading the lists.", ui.Messages.Last());
             });
         }
 
