@@ -427,6 +427,7 @@ namespace LyricsProjector
             btnNewList.Visible = false;
             if (cbxLanguage.SelectedIndex > 1)
             {
+                LanguageID = cbxLanguage.SelectedValue.ToString();
                 GetSongs();
                 btnAddtoSelectedSongs.Visible = true;
             }
@@ -454,7 +455,15 @@ namespace LyricsProjector
             progressBar1.Style = ProgressBarStyle.Marquee;
             progressBar1.MarqueeAnimationSpeed = 30;
             Cursor = Cursors.WaitCursor;
-            LyricsList = await client.GetFromJsonAsync<List<LyricsModels.LyricsModel>>("WinApp/" + r.MacAddress + "/" + cbxLanguage.SelectedValue.ToString() + "/LyricsApp_LoadAllSongs");
+            try
+            {
+                LyricsList = await client.GetFromJsonAsync<List<LyricsModels.LyricsModel>>("WinApp/" + r.MacAddress + "/" + cbxLanguage.SelectedValue.ToString() + "/LyricsApp_LoadAllSongs");
+            }
+            catch (HttpRequestException ex)
+            {
+                LyricsList = new List<LyricsModel>();
+                System.Windows.Forms.MessageBox.Show("An error occured while loading the songs." + ex.Message, "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             foreach (LyricsModels.LyricsModel Selectedlyrics in SelectedLyricsList )
             {
                 foreach (LyricsModels.LyricsModel lyrics in LyricsList)
@@ -786,6 +795,8 @@ namespace LyricsProjector
         }
         private async void btnSave_Click(object sender, EventArgs e)
         {
+            if (SelectedSong == null)
+                return;
             progressBar1.Style = ProgressBarStyle.Marquee;
             progressBar1.MarqueeAnimationSpeed = 30;
             Cursor = Cursors.WaitCursor;
@@ -799,7 +810,14 @@ namespace LyricsProjector
             SelectedSong.Stanza5 = GetTextfromTextBox("lbl5");
             SelectedSong.Stanza6 = GetTextfromTextBox("lbl6");
             SelectedSong.Stanza7 = GetTextfromTextBox("lbl7");
-            await SaveSong();
+            try
+            {
+                await SaveSong();
+            }
+            catch (HttpRequestException ex)
+            {
+                System.Windows.Forms.MessageBox.Show("An error occured while saving." + ex.Message, "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             progressBar1.Style = ProgressBarStyle.Continuous;
             progressBar1.MarqueeAnimationSpeed = 0;
             Cursor = Cursors.Default;
@@ -844,7 +862,8 @@ namespace LyricsProjector
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            LoadChorusandStanza(true);
+            if (SelectedSong != null)
+                LoadChorusandStanza(true);
         }
         private void button5_Click_1(object sender, EventArgs e)
         {
@@ -953,7 +972,7 @@ namespace LyricsProjector
         }
         private void btnAddtoSelectedSongs_Click(object sender, EventArgs e)
         {
-            if (SelectedSong != null)
+            if (SelectedSong != null && !SelectedLyricsList.Contains(SelectedSong))
             {
                 SelectedSong.ListIndex = SelectedLyricsList.Count + 1;
                 SelectedLyricsList.Add(SelectedSong);
@@ -1183,7 +1202,7 @@ namespace LyricsProjector
         }
         private void sfGrid_CellDoubleClick(object sender, Syncfusion.WinForms.DataGrid.Events.CellClickEventArgs e)
         {
-            if (SelectedSong != null)
+            if (SelectedSong != null && !SelectedLyricsList.Contains(SelectedSong))
             {
                 SelectedSong.ListIndex = SelectedLyricsList.Count + 1;
                 SelectedLyricsList.Add(SelectedSong);
@@ -1222,15 +1241,22 @@ namespace LyricsProjector
                 a.AgendaDetails = AgendaLineItems;
                 var json = JsonConvert.SerializeObject(a);
                 var content = new StringContent(json, Encoding.UTF8, "application/json");
-                var response = await client.PostAsync("WinApp/SaveAgenda", content);
-                var responseString = await response.Content.ReadAsStringAsync();
-                if (response.StatusCode != HttpStatusCode.OK)
+                try
                 {
-                    System.Windows.Forms.MessageBox.Show("An error occured while saving." + responseString.Replace("{\"Message\":\"", "").Replace("\"}", ""), "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    var response = await client.PostAsync("WinApp/SaveAgenda", content);
+                    var responseString = await response.Content.ReadAsStringAsync();
+                    if (response.StatusCode != HttpStatusCode.OK)
+                    {
+                        System.Windows.Forms.MessageBox.Show("An error occured while saving." + responseString.Replace("{\"Message\":\"", "").Replace("\"}", ""), "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("Save Successfull.", "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
-                else
+                catch (HttpRequestException ex)
                 {
-                    System.Windows.Forms.MessageBox.Show("Save Successfull.", "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    System.Windows.Forms.MessageBox.Show("An error occured while saving." + ex.Message, "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1243,10 +1269,17 @@ namespace LyricsProjector
                 progressBar1.Style = ProgressBarStyle.Marquee;
                 progressBar1.MarqueeAnimationSpeed = 30;
                 Cursor = Cursors.WaitCursor;
-                SelectedLyricsList = await client.GetFromJsonAsync<List<LyricsModels.LyricsModel>>("WinApp/" + l.AgendaID.ToString() +"/" + @"LyricsApp_GetAllSongsByAgenda");
-                AgendaID= l.AgendaID;
-                cbxLanguage.SelectedIndex =1;
-                BindGrid();
+                try
+                {
+                    SelectedLyricsList = await client.GetFromJsonAsync<List<LyricsModels.LyricsModel>>("WinApp/" + l.AgendaID.ToString() +"/" + @"LyricsApp_GetAllSongsByAgenda");
+                    AgendaID= l.AgendaID;
+                    cbxLanguage.SelectedIndex =1;
+                    BindGrid();
+                }
+                catch (HttpRequestException ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("An error occured while loading the list." + ex.Message, "Lyrics Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 progressBar1.Style = ProgressBarStyle.Continuous;
                 progressBar1.MarqueeAnimationSpeed = 0;
                 Cursor = Cursors.Default;

@@ -183,7 +183,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 10: a new song, saved, is listed when its language is chosen again.
+        // Job 10: a new song, saved, is listed under the language chosen; Edit and Save do nothing with no song shown.
         [Fact]
         public void NewSongIsSavedToServer()
         {
@@ -191,18 +191,23 @@ namespace LyricsProjector.Tests
             {
                 Form1 form = ui.LicensedForm1();
                 string name = "New Song " + Guid.NewGuid();
+                form.Get<Button>("btnEdit").PerformClick();
+                form.Get<Button>("btnSave").PerformClick();
+                Assert.Equal(ProgressBarStyle.Continuous, form.Get<ProgressBar>("progressBar1").Style);
+                ui.ChooseLanguage(form, "Latina");
                 form.Call("button5_Click", null, EventArgs.Empty);
                 form.Get<TextBox>("txtSongName").Text = name;
                 form.Get<Panel>("grpSelectedSong").Controls["lbl1"].Text = "A new stanza";
                 form.Call("btnSave_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => ui.Messages.Count == 1);
                 Assert.Equal("Save Successfull.", ui.Messages[0]);
-                ui.ChooseLanguage(form, "English");
+                ui.ChooseLanguage(form, "Latina");
                 Assert.Equal("A new stanza", form.Songs().Single(s => s.SongHeader == name).Stanza1);
             });
         }
 
-        // Job 11: songs added by button and by double click are listed under Selected Songs, in order; Remove takes one out.
+        // Job 11: songs added by button and by double click are listed under Selected Songs, in order, each once; Remove
+        // takes one out.
         [Fact]
         public void SelectedSongsListAddsShowsAndRemoves()
         {
@@ -217,6 +222,10 @@ namespace LyricsProjector.Tests
                 ui.ChooseLanguage(form, "Selected Songs");
                 Assert.Equal(new[] { "Amazing Grace", "Blessed Assurance" }, form.Songs().Select(s => s.SongHeader));
                 Assert.Equal(new[] { "Order", "Song" }, form.Grid().Columns.Where(c => c.Visible).Select(c => c.HeaderText));
+                form.SelectSong("Amazing Grace");
+                form.Call("sfGrid_CellDoubleClick", form.Grid(), new Syncfusion.WinForms.DataGrid.Events.CellClickEventArgs());
+                ui.ChooseLanguage(form, "Selected Songs");
+                Assert.Equal(new[] { 1, 2 }, form.Songs().Select(s => s.ListIndex));
                 form.SelectSong("Amazing Grace");
                 form.Call("btnRemoveFromSelectedList_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { 1 }, form.Songs().Select(s => s.ListIndex));
@@ -247,7 +256,7 @@ namespace LyricsProjector.Tests
                 ui.WaitFor(() => form.Songs().Count == 1);
                 Assert.Equal("What a Friend We Have in Jesus", form.Songs()[0].SongHeader);
                 Assert.NotEqual(0, form.AgendaID);
-                new SettingsClass().UpdateXML("Api", TestApi.FreeAddress());
+                TestApi.Stop();
                 DateTime until = DateTime.Now.AddSeconds(10);
                 ui.Answer = f => f is List && ui.Messages.Count == 1 && DateTime.Now < until ? DialogResult.None : DialogResult.Cancel;
                 form.Call("btnOpenList_Click", null, EventArgs.Empty);

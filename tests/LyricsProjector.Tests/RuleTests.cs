@@ -128,6 +128,29 @@ namespace LyricsProjector.Tests
             });
         }
 
+        // With the server out of reach, saving a song or a list and choosing a language say so, and the wait ends.
+        [Fact]
+        public void ServerOutOfReachIsReported()
+        {
+            Ui.Run(ui =>
+            {
+                Form1 form = ui.LicensedForm1();
+                ui.ChooseLanguage(form, "English");
+                form.SelectSong("Amazing Grace");
+                form.Call("btnAddtoSelectedSongs_Click", null, EventArgs.Empty);
+                TestApi.Stop();
+                form.Get<Button>("btnSave").PerformClick();
+                ui.WaitFor(() => ui.Messages.Count == 1);
+                ui.Answer = f => { if (f is SelectionListName dialog) dialog.txtListName.Text = "Out of reach"; return DialogResult.OK; };
+                form.Call("btnSaveList_Click", null, EventArgs.Empty);
+                ui.WaitFor(() => ui.Messages.Count == 2);
+                ui.ChooseLanguage(form, "Deutsch");
+                Assert.Empty(form.Songs());
+                Assert.Equal(new[] { "saving", "saving", "loading the songs" }, ui.Messages.Select(m => m.Split('.')[0].Substring("An error occured while ".Length)));
+                Assert.Equal(ProgressBarStyle.Continuous, form.Get<ProgressBar>("progressBar1").Style);
+            });
+        }
+
         // Edit then Save replaces the saved song rather than adding another.
         [Fact]
         public void EditedSongReplacesSavedOne()

@@ -136,6 +136,8 @@ namespace LyricsProjector.Tests
     public static class TestApi
     {
         private static string Api;
+        private static string Data;
+        private static LyricsApiServer Server;
 
         public static void Start()
         {
@@ -143,22 +145,26 @@ namespace LyricsProjector.Tests
             File.Copy(Path.Combine(folder, "Settings.shipped.xml"), Path.Combine(folder, "Settings.xml"), true);
             if (Api == null)
             {
-                Api = FreeAddress();
-                string data = Path.GetTempFileName();
-                File.Copy(Path.Combine(folder, "lyrics-data.json"), data, true);
-                new LyricsApiServer(data, Api).Start();
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                Api = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+                free.Stop();
+                Data = Path.GetTempFileName();
+                File.Copy(Path.Combine(folder, "lyrics-data.json"), Data, true);
+            }
+            if (Server == null)
+            {
+                Server = new LyricsApiServer(Data, Api);
+                Server.Start();
             }
             new SettingsClass().UpdateXML("Api", Api);
         }
 
-        // An address on 127.0.0.1 where nothing listens.
-        public static string FreeAddress()
+        // Takes the server out of reach until the next test starts it again.
+        public static void Stop()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            return address;
+            Server.Stop();
+            Server = null;
         }
     }
 
