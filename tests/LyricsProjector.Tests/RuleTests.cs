@@ -146,7 +146,7 @@ namespace LyricsProjector.Tests
                 ui.WaitFor(() => ui.Messages.Count == 2);
                 ui.ChooseLanguage(form, "Deutsch");
                 Assert.Empty(form.Songs());
-                Assert.Equal(new[] { "saving", "saving", "loading the songs" }, ui.Messages.Select(m => m.Split('.')[0].Substring("An error occured while ".Length)));
+                Assert.Equal(new[] { "An error occured while saving", "An error occured while saving", "An error occured while loading the songs" }, ui.Messages.Select(m => m.Split('.')[0]));
                 Assert.Equal(ProgressBarStyle.Continuous, form.Get<ProgressBar>("progressBar1").Style);
             });
         }
