@@ -30,25 +30,25 @@ namespace LyricsProjector
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            button1 = new System.Windows.Forms.Button();
+            btnExtendedScreen = new System.Windows.Forms.Button();
             cbxLanguage = new System.Windows.Forms.ComboBox();
             label1 = new System.Windows.Forms.Label();
-            textBox1 = new System.Windows.Forms.TextBox();
-            button2 = new System.Windows.Forms.Button();
+            txtSearch = new System.Windows.Forms.TextBox();
+            btnClearDisplay = new System.Windows.Forms.Button();
             colorDialog1 = new System.Windows.Forms.ColorDialog();
             btnBackgroundColor = new System.Windows.Forms.Button();
             lblColor = new System.Windows.Forms.Label();
             lblFontColor = new System.Windows.Forms.Label();
-            btnForColor = new System.Windows.Forms.Button();
-            button3 = new System.Windows.Forms.Button();
+            btnForeColor = new System.Windows.Forms.Button();
+            btnBackgroundImage = new System.Windows.Forms.Button();
             openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            button4 = new System.Windows.Forms.Button();
+            btnClearBackgroundImage = new System.Windows.Forms.Button();
             btnAddNew = new System.Windows.Forms.Button();
             btnSave = new System.Windows.Forms.Button();
             btnEdit = new System.Windows.Forms.Button();
             lblActive = new System.Windows.Forms.Label();
             fontDialog1 = new System.Windows.Forms.FontDialog();
-            button5 = new System.Windows.Forms.Button();
+            btnChangeFont = new System.Windows.Forms.Button();
             lblFontName = new System.Windows.Forms.Label();
             lblFontSize = new System.Windows.Forms.Label();
             lblFontBold = new System.Windows.Forms.Label();
@@ -62,7 +62,7 @@ namespace LyricsProjector
             grpSelectedSong = new System.Windows.Forms.Panel();
             lblLink = new System.Windows.Forms.LinkLabel();
             backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
-            linkLabel1 = new System.Windows.Forms.LinkLabel();
+            lnkQuillpad = new System.Windows.Forms.LinkLabel();
             sfGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
             btnAddtoSelectedSongs = new Syncfusion.WinForms.Controls.SfButton();
             btnRemoveFromSelectedList = new Syncfusion.WinForms.Controls.SfButton();
@@ -84,7 +84,7 @@ namespace LyricsProjector
             btnSaveList = new Syncfusion.WinForms.Controls.SfButton();
             btnOpenList = new Syncfusion.WinForms.Controls.SfButton();
             btnNewList = new Syncfusion.WinForms.Controls.SfButton();
-            linkLabel2 = new System.Windows.Forms.LinkLabel();
+            lnkFeedback = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)sfGrid).BeginInit();
             groupBox1.SuspendLayout();
             groupBox3.SuspendLayout();
@@ -92,16 +92,16 @@ namespace LyricsProjector
             statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // button1
+            // btnExtendedScreen
             // 
-            button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            button1.Location = new System.Drawing.Point(1111, 582);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(147, 40);
-            button1.TabIndex = 0;
-            button1.Text = "Open Extended Monitor";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click;
+            btnExtendedScreen.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnExtendedScreen.Location = new System.Drawing.Point(1111, 582);
+            btnExtendedScreen.Name = "btnExtendedScreen";
+            btnExtendedScreen.Size = new System.Drawing.Size(147, 40);
+            btnExtendedScreen.TabIndex = 0;
+            btnExtendedScreen.Text = "Open Extended Monitor";
+            btnExtendedScreen.UseVisualStyleBackColor = true;
+            btnExtendedScreen.Click += btnExtendedScreen_Click;
             // 
             // cbxLanguage
             // 
@@ -122,24 +122,24 @@ namespace LyricsProjector
             label1.TabIndex = 2;
             label1.Text = "Language:";
             // 
-            // textBox1
+            // txtSearch
             // 
-            textBox1.Location = new System.Drawing.Point(75, 90);
-            textBox1.Name = "textBox1";
-            textBox1.Size = new System.Drawing.Size(236, 23);
-            textBox1.TabIndex = 4;
-            textBox1.TextChanged += textBox1_TextChanged;
+            txtSearch.Location = new System.Drawing.Point(75, 90);
+            txtSearch.Name = "txtSearch";
+            txtSearch.Size = new System.Drawing.Size(236, 23);
+            txtSearch.TabIndex = 4;
+            txtSearch.TextChanged += txtSearch_TextChanged;
             // 
-            // button2
+            // btnClearDisplay
             // 
-            button2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            button2.Location = new System.Drawing.Point(958, 584);
-            button2.Name = "button2";
-            button2.Size = new System.Drawing.Size(147, 40);
-            button2.TabIndex = 6;
-            button2.Text = "Clear Display";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += button2_Click;
+            btnClearDisplay.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnClearDisplay.Location = new System.Drawing.Point(958, 584);
+            btnClearDisplay.Name = "btnClearDisplay";
+            btnClearDisplay.Size = new System.Drawing.Size(147, 40);
+            btnClearDisplay.TabIndex = 6;
+            btnClearDisplay.Text = "Clear Display";
+            btnClearDisplay.UseVisualStyleBackColor = true;
+            btnClearDisplay.Click += btnClearDisplay_Click;
             // 
             // colorDialog1
             // 
@@ -174,42 +174,42 @@ namespace LyricsProjector
             lblFontColor.Size = new System.Drawing.Size(46, 37);
             lblFontColor.TabIndex = 10;
             // 
-            // btnForColor
+            // btnForeColor
             // 
-            btnForColor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            btnForColor.Location = new System.Drawing.Point(11, 65);
-            btnForColor.Name = "btnForColor";
-            btnForColor.Size = new System.Drawing.Size(125, 37);
-            btnForColor.TabIndex = 9;
-            btnForColor.Text = "Font Color";
-            btnForColor.UseVisualStyleBackColor = true;
-            btnForColor.Click += btnForeColor_Click;
+            btnForeColor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            btnForeColor.Location = new System.Drawing.Point(11, 65);
+            btnForeColor.Name = "btnForeColor";
+            btnForeColor.Size = new System.Drawing.Size(125, 37);
+            btnForeColor.TabIndex = 9;
+            btnForeColor.Text = "Font Color";
+            btnForeColor.UseVisualStyleBackColor = true;
+            btnForeColor.Click += btnForeColor_Click;
             // 
-            // button3
+            // btnBackgroundImage
             // 
-            button3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            button3.Location = new System.Drawing.Point(11, 108);
-            button3.Name = "button3";
-            button3.Size = new System.Drawing.Size(125, 41);
-            button3.TabIndex = 11;
-            button3.Text = "Set Background Image";
-            button3.UseVisualStyleBackColor = true;
-            button3.Click += button3_Click;
+            btnBackgroundImage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            btnBackgroundImage.Location = new System.Drawing.Point(11, 108);
+            btnBackgroundImage.Name = "btnBackgroundImage";
+            btnBackgroundImage.Size = new System.Drawing.Size(125, 41);
+            btnBackgroundImage.TabIndex = 11;
+            btnBackgroundImage.Text = "Set Background Image";
+            btnBackgroundImage.UseVisualStyleBackColor = true;
+            btnBackgroundImage.Click += btnBackgroundImage_Click;
             // 
             // openFileDialog1
             // 
             openFileDialog1.FileName = "openFileDialog1";
             // 
-            // button4
+            // btnClearBackgroundImage
             // 
-            button4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            button4.Location = new System.Drawing.Point(142, 108);
-            button4.Name = "button4";
-            button4.Size = new System.Drawing.Size(57, 37);
-            button4.TabIndex = 12;
-            button4.Text = "Clear";
-            button4.UseVisualStyleBackColor = true;
-            button4.Click += button4_Click;
+            btnClearBackgroundImage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            btnClearBackgroundImage.Location = new System.Drawing.Point(142, 108);
+            btnClearBackgroundImage.Name = "btnClearBackgroundImage";
+            btnClearBackgroundImage.Size = new System.Drawing.Size(57, 37);
+            btnClearBackgroundImage.TabIndex = 12;
+            btnClearBackgroundImage.Text = "Clear";
+            btnClearBackgroundImage.UseVisualStyleBackColor = true;
+            btnClearBackgroundImage.Click += btnClearBackgroundImage_Click;
             // 
             // btnAddNew
             // 
@@ -220,7 +220,7 @@ namespace LyricsProjector
             btnAddNew.TabIndex = 13;
             btnAddNew.Text = "Add New";
             btnAddNew.UseVisualStyleBackColor = true;
-            btnAddNew.Click += button5_Click;
+            btnAddNew.Click += btnAddNew_Click;
             // 
             // btnSave
             // 
@@ -256,16 +256,16 @@ namespace LyricsProjector
             lblActive.Text = "Inactive";
             lblActive.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // button5
+            // btnChangeFont
             // 
-            button5.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            button5.Location = new System.Drawing.Point(-2, 20);
-            button5.Name = "button5";
-            button5.Size = new System.Drawing.Size(118, 26);
-            button5.TabIndex = 18;
-            button5.Text = "Change Font";
-            button5.UseVisualStyleBackColor = true;
-            button5.Click += button5_Click_1;
+            btnChangeFont.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            btnChangeFont.Location = new System.Drawing.Point(-2, 20);
+            btnChangeFont.Name = "btnChangeFont";
+            btnChangeFont.Size = new System.Drawing.Size(118, 26);
+            btnChangeFont.TabIndex = 18;
+            btnChangeFont.Text = "Change Font";
+            btnChangeFont.UseVisualStyleBackColor = true;
+            btnChangeFont.Click += btnChangeFont_Click;
             // 
             // lblFontName
             // 
@@ -296,7 +296,7 @@ namespace LyricsProjector
             lblFontBold.Size = new System.Drawing.Size(31, 15);
             lblFontBold.TabIndex = 21;
             lblFontBold.Text = "Bold";
-            lblFontBold.Click += label5_Click;
+            lblFontBold.Click += lblFontBold_Click;
             // 
             // txtSongName
             // 
@@ -379,16 +379,16 @@ namespace LyricsProjector
             lblLink.Text = "View on the Web";
             lblLink.LinkClicked += lblLink_LinkClicked;
             // 
-            // linkLabel1
+            // lnkQuillpad
             // 
-            linkLabel1.AutoSize = true;
-            linkLabel1.Location = new System.Drawing.Point(377, 131);
-            linkLabel1.Name = "linkLabel1";
-            linkLabel1.Size = new System.Drawing.Size(284, 15);
-            linkLabel1.TabIndex = 33;
-            linkLabel1.TabStop = true;
-            linkLabel1.Text = "Use Quillpad for typing in Indian regional Languages";
-            linkLabel1.LinkClicked += linkLabel1_LinkClicked;
+            lnkQuillpad.AutoSize = true;
+            lnkQuillpad.Location = new System.Drawing.Point(377, 131);
+            lnkQuillpad.Name = "lnkQuillpad";
+            lnkQuillpad.Size = new System.Drawing.Size(284, 15);
+            lnkQuillpad.TabIndex = 33;
+            lnkQuillpad.TabStop = true;
+            lnkQuillpad.Text = "Use Quillpad for typing in Indian regional Languages";
+            lnkQuillpad.LinkClicked += lnkQuillpad_LinkClicked;
             // 
             // sfGrid
             // 
@@ -453,7 +453,7 @@ namespace LyricsProjector
             btnUp.TabIndex = 37;
             btnUp.Text = "Up";
             btnUp.Visible = false;
-            btnUp.Click += sfButton1_Click;
+            btnUp.Click += btnUp_Click;
             // 
             // btnDown
             // 
@@ -465,7 +465,7 @@ namespace LyricsProjector
             btnDown.TabIndex = 38;
             btnDown.Text = "Down";
             btnDown.Visible = false;
-            btnDown.Click += sfButton2_Click;
+            btnDown.Click += btnDown_Click;
             // 
             // label4
             // 
@@ -526,7 +526,7 @@ namespace LyricsProjector
             // groupBox1
             // 
             groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            groupBox1.Controls.Add(button5);
+            groupBox1.Controls.Add(btnChangeFont);
             groupBox1.Controls.Add(lblFontName);
             groupBox1.Controls.Add(lblFontSize);
             groupBox1.Controls.Add(lblFontBold);
@@ -544,12 +544,12 @@ namespace LyricsProjector
             groupBox3.Controls.Add(label8);
             groupBox3.Controls.Add(cbxVAlignment);
             groupBox3.Controls.Add(groupBox1);
-            groupBox3.Controls.Add(btnForColor);
+            groupBox3.Controls.Add(btnForeColor);
             groupBox3.Controls.Add(label7);
             groupBox3.Controls.Add(cbxAlignment);
             groupBox3.Controls.Add(lblFontColor);
-            groupBox3.Controls.Add(button3);
-            groupBox3.Controls.Add(button4);
+            groupBox3.Controls.Add(btnBackgroundImage);
+            groupBox3.Controls.Add(btnClearBackgroundImage);
             groupBox3.Location = new System.Drawing.Point(720, 17);
             groupBox3.Name = "groupBox3";
             groupBox3.Size = new System.Drawing.Size(559, 161);
@@ -646,17 +646,17 @@ namespace LyricsProjector
             btnNewList.Visible = false;
             btnNewList.Click += btnNewList_Click;
             // 
-            // linkLabel2
+            // lnkFeedback
             // 
-            linkLabel2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            linkLabel2.AutoSize = true;
-            linkLabel2.Location = new System.Drawing.Point(1127, 181);
-            linkLabel2.Name = "linkLabel2";
-            linkLabel2.Size = new System.Drawing.Size(140, 15);
-            linkLabel2.TabIndex = 54;
-            linkLabel2.TabStop = true;
-            linkLabel2.Text = "Feedback and comments";
-            linkLabel2.LinkClicked += linkLabel2_LinkClicked;
+            lnkFeedback.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            lnkFeedback.AutoSize = true;
+            lnkFeedback.Location = new System.Drawing.Point(1127, 181);
+            lnkFeedback.Name = "lnkFeedback";
+            lnkFeedback.Size = new System.Drawing.Size(140, 15);
+            lnkFeedback.TabIndex = 54;
+            lnkFeedback.TabStop = true;
+            lnkFeedback.Text = "Feedback and comments";
+            lnkFeedback.LinkClicked += lnkFeedback_LinkClicked;
             // 
             // Form1
             // 
@@ -664,7 +664,7 @@ namespace LyricsProjector
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackColor = System.Drawing.Color.AliceBlue;
             ClientSize = new System.Drawing.Size(1284, 651);
-            Controls.Add(linkLabel2);
+            Controls.Add(lnkFeedback);
             Controls.Add(btnNewList);
             Controls.Add(btnOpenList);
             Controls.Add(btnSaveList);
@@ -678,7 +678,7 @@ namespace LyricsProjector
             Controls.Add(btnRemoveFromSelectedList);
             Controls.Add(btnAddtoSelectedSongs);
             Controls.Add(sfGrid);
-            Controls.Add(linkLabel1);
+            Controls.Add(lnkQuillpad);
             Controls.Add(lblLink);
             Controls.Add(grpSelectedSong);
             Controls.Add(progressBar1);
@@ -692,11 +692,11 @@ namespace LyricsProjector
             Controls.Add(btnEdit);
             Controls.Add(btnSave);
             Controls.Add(btnAddNew);
-            Controls.Add(button2);
-            Controls.Add(textBox1);
+            Controls.Add(btnClearDisplay);
+            Controls.Add(txtSearch);
             Controls.Add(label1);
             Controls.Add(cbxLanguage);
-            Controls.Add(button1);
+            Controls.Add(btnExtendedScreen);
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             Name = "Form1";
             Style.BackColor = System.Drawing.Color.AliceBlue;
@@ -721,25 +721,25 @@ namespace LyricsProjector
 
         #endregion
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnExtendedScreen;
         private System.Windows.Forms.ComboBox cbxLanguage;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.TextBox txtSearch;
+        private System.Windows.Forms.Button btnClearDisplay;
         private System.Windows.Forms.ColorDialog colorDialog1;
         private System.Windows.Forms.Button btnBackgroundColor;
         private System.Windows.Forms.Label lblColor;
         private System.Windows.Forms.Label lblFontColor;
-        private System.Windows.Forms.Button btnForColor;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnForeColor;
+        private System.Windows.Forms.Button btnBackgroundImage;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button btnClearBackgroundImage;
         private System.Windows.Forms.Button btnAddNew;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Label lblActive;
         private System.Windows.Forms.FontDialog fontDialog1;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button btnChangeFont;
         private System.Windows.Forms.Label lblFontName;
         private System.Windows.Forms.Label lblFontSize;
         private System.Windows.Forms.Label lblFontBold;
@@ -753,7 +753,7 @@ namespace LyricsProjector
         private System.Windows.Forms.Panel grpSelectedSong;
         private System.Windows.Forms.LinkLabel lblLink;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel lnkQuillpad;
         private Syncfusion.WinForms.DataGrid.SfDataGrid sfGrid;
         private Syncfusion.WinForms.Controls.SfButton btnAddtoSelectedSongs;
         private Syncfusion.WinForms.Controls.SfButton btnRemoveFromSelectedList;
@@ -775,6 +775,6 @@ namespace LyricsProjector
         private Syncfusion.WinForms.Controls.SfButton btnSaveList;
         private Syncfusion.WinForms.Controls.SfButton btnOpenList;
         private Syncfusion.WinForms.Controls.SfButton btnNewList;
-        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.LinkLabel lnkFeedback;
     }
 }

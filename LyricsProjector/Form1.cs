@@ -67,14 +67,14 @@ namespace LyricsProjector
         private List<LyricsModels.LyricsLanguage> lyricsLanguages { get; set; }
         private List<LyricsModels.LyricsModel> LyricsList { get; set; }
         private List<LyricsModels.LyricsModel> SelectedLyricsList { get; set; }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnExtendedScreen_Click(object sender, EventArgs e)
         {
             if (Application.OpenForms["SecondaryScreen"] == null)
             {
                 bool success = ShowOnSecondaryMonitor();
                 if (success == true)
                 {
-                    button1.Text = "Close Extended Screen";
+                    btnExtendedScreen.Text = "Close Extended Screen";
                     DisplayActive = true;
                     lblActive.BackColor = Color.LightGreen;
                     lblActive.Text = "Active";
@@ -86,7 +86,7 @@ namespace LyricsProjector
             else
             {
                 Application.OpenForms["SecondaryScreen"].Close();
-                button1.Text = "Open Extended Screen";
+                btnExtendedScreen.Text = "Open Extended Screen";
                 DisplayActive = false;
                 lblActive.BackColor = Color.Tomato;
                 lblActive.Text = "Inactive";
@@ -480,17 +480,17 @@ namespace LyricsProjector
             progressBar1.MarqueeAnimationSpeed = 0;
             Cursor = Cursors.Default;
         }
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtSearch_TextChanged(object sender, EventArgs e)
         {
             if (LyricsList == null)
                 return;
             if (chkSearchWithin.Checked)
             {
-                sfGrid.DataSource = LyricsList.FindAll(bk => (bk.SonginEnglish.ToLower()).Contains(textBox1.Text.ToLower()));
+                sfGrid.DataSource = LyricsList.FindAll(bk => (bk.SonginEnglish.ToLower()).Contains(txtSearch.Text.ToLower()));
             }
             else
             {
-                sfGrid.DataSource = LyricsList.FindAll(bk => (bk.SongHeaderInEnglish.ToLower()).StartsWith(textBox1.Text.ToLower()));
+                sfGrid.DataSource = LyricsList.FindAll(bk => (bk.SongHeaderInEnglish.ToLower()).StartsWith(txtSearch.Text.ToLower()));
             }
         }
         private void ClearFields()
@@ -732,7 +732,7 @@ namespace LyricsProjector
             Button b = (Button)sender;
             KeyPress(b.Tag.ToString());
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void btnClearDisplay_Click(object sender, EventArgs e)
         {
             SecondaryScreen.KeyString = " ";
             KeyString = " ";
@@ -773,7 +773,7 @@ namespace LyricsProjector
                 }
             }
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void btnBackgroundImage_Click(object sender, EventArgs e)
         {
             DialogResult result = openFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
@@ -782,13 +782,13 @@ namespace LyricsProjector
                 this.KeyString = "BackgroundImage:" + openFileDialog1.FileName;
             }
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void btnClearBackgroundImage_Click(object sender, EventArgs e)
         {
             SecondaryScreen.KeyString = "BackgroundImage:";
             this.KeyString = "BackgroundImage:";
             openFileDialog1.FileName = string.Empty;
         }
-        private void button5_Click(object sender, EventArgs e)
+        private void btnAddNew_Click(object sender, EventArgs e)
         {
             this.Add = true;
             lblLink.Visible = false;
@@ -865,7 +865,7 @@ namespace LyricsProjector
             if (SelectedSong != null)
                 LoadChorusandStanza(true);
         }
-        private void button5_Click_1(object sender, EventArgs e)
+        private void btnChangeFont_Click(object sender, EventArgs e)
         {
             DialogResult fontResult = fontDialog1.ShowDialog();
 
@@ -882,7 +882,7 @@ namespace LyricsProjector
                 SecondaryScreen.KeyString = "refresh:";
             }
         }
-        private void label5_Click(object sender, EventArgs e)
+        private void lblFontBold_Click(object sender, EventArgs e)
         {
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -938,7 +938,7 @@ namespace LyricsProjector
                 Process.Start(psi);
             }
         }
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkQuillpad_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ProcessStartInfo psi = new ProcessStartInfo
             {
@@ -1018,7 +1018,7 @@ namespace LyricsProjector
             sfGrid.Columns["CombinedHeader"].AllowFocus = false;
 
         }
-        private void sfButton1_Click(object sender, EventArgs e)
+        private void btnUp_Click(object sender, EventArgs e)
         {
             if (SelectedSong != null)
             {
@@ -1043,7 +1043,7 @@ namespace LyricsProjector
                 }
             }
         }
-        private void sfButton2_Click(object sender, EventArgs e)
+        private void btnDown_Click(object sender, EventArgs e)
         {
             if (SelectedSong != null)
             {
@@ -1292,7 +1292,7 @@ namespace LyricsProjector
             BindGrid();
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkFeedback_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ProcessStartInfo psi = new ProcessStartInfo
             {

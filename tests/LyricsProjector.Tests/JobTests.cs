@@ -92,7 +92,7 @@ namespace LyricsProjector.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
-                TextBox search = form.Get<TextBox>("textBox1");
+                TextBox search = form.Get<TextBox>("txtSearch");
                 search.Type("g");
                 ui.ChooseLanguage(form, "English");
                 form.SelectSong("Blessed Assurance");
@@ -131,14 +131,14 @@ namespace LyricsProjector.Tests
                 Form1 form = ui.LicensedForm1();
                 ui.ChooseLanguage(form, "English");
                 LyricsModel song = form.SelectSong("Blessed Assurance");
-                form.Call("button1_Click", null, EventArgs.Empty);
+                form.Call("btnExtendedScreen_Click", null, EventArgs.Empty);
                 Label preview = form.Get<Label>("lblDisplay");
                 Label screen = Steps.Screen().Get<Label>("lblDisplay");
                 form.PartButton("1").PerformClick();
                 ui.WaitFor(() => preview.Text == song.Stanza1 && screen.Text == song.Stanza1);
                 form.Call("ProcessCmdKey", new Message(), Keys.C);
                 ui.WaitFor(() => preview.Text == song.Chorus && screen.Text == song.Chorus);
-                form.Call("button2_Click", null, EventArgs.Empty);
+                form.Call("btnClearDisplay_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => preview.Text == " " && screen.Text == " ");
             });
         }
@@ -150,12 +150,12 @@ namespace LyricsProjector.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
-                form.Call("button1_Click", null, EventArgs.Empty);
+                form.Call("btnExtendedScreen_Click", null, EventArgs.Empty);
                 Assert.Equal(System.Windows.Forms.Screen.AllScreens.Single(s => !s.Primary).Bounds, Steps.Screen().Bounds);
                 Assert.Equal("Active", form.Get<Label>("lblActive").Text);
-                form.Call("button1_Click", null, EventArgs.Empty);
+                form.Call("btnExtendedScreen_Click", null, EventArgs.Empty);
                 Assert.Null(Steps.Screen());
-                Assert.Equal("Open Extended Screen", form.Get<Button>("button1").Text);
+                Assert.Equal("Open Extended Screen", form.Get<Button>("btnExtendedScreen").Text);
             });
         }
 
@@ -166,12 +166,12 @@ namespace LyricsProjector.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
-                form.Call("button1_Click", null, EventArgs.Empty);
+                form.Call("btnExtendedScreen_Click", null, EventArgs.Empty);
                 Label preview = form.Get<Label>("lblDisplay");
                 Label screen = Steps.Screen().Get<Label>("lblDisplay");
                 Font chosen = new Font(FontFamily.GenericSerif, 36);
                 form.Get<FontDialog>("fontDialog1").Font = chosen;
-                form.Call("button5_Click_1", null, EventArgs.Empty);
+                form.Call("btnChangeFont_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => screen.Font.Equals(chosen));
                 Assert.Equal("Font Name:" + chosen.Name, form.Get<Label>("lblFontName").Text);
                 ui.Answer = f => { form.Get<ColorDialog>("colorDialog1").Color = Color.Navy; return DialogResult.OK; };
@@ -195,7 +195,7 @@ namespace LyricsProjector.Tests
                 form.Get<Button>("btnSave").PerformClick();
                 Assert.Equal(ProgressBarStyle.Continuous, form.Get<ProgressBar>("progressBar1").Style);
                 ui.ChooseLanguage(form, "Latina");
-                form.Call("button5_Click", null, EventArgs.Empty);
+                form.Call("btnAddNew_Click", null, EventArgs.Empty);
                 form.Get<TextBox>("txtSongName").Text = name;
                 form.Get<Panel>("grpSelectedSong").Controls["lbl1"].Text = "A new stanza";
                 form.Call("btnSave_Click", null, EventArgs.Empty);
@@ -317,8 +317,8 @@ namespace LyricsProjector.Tests
                     ui.ChooseLanguage(form, "English");
                     form.SelectSong("Amazing Grace");
                     form.Call("lblLink_LinkClicked", null, null);
-                    form.Call("linkLabel1_LinkClicked", null, null);
-                    form.Call("linkLabel2_LinkClicked", null, null);
+                    form.Call("lnkQuillpad_LinkClicked", null, null);
+                    form.Call("lnkFeedback_LinkClicked", null, null);
                     ui.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 3);
                 }
                 finally

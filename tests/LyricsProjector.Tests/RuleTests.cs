@@ -17,7 +17,7 @@ namespace LyricsProjector.Tests
                 Form1 form = ui.LicensedForm1();
                 ui.ChooseLanguage(form, "English");
                 form.Get<CheckBox>("chkSearchWithin").Checked = within;
-                form.Get<TextBox>("textBox1").Text = text;
+                form.Get<TextBox>("txtSearch").Text = text;
                 Assert.Equal(found, form.Songs().Select(s => s.SongHeader));
             });
         }
@@ -44,10 +44,10 @@ namespace LyricsProjector.Tests
                     Assert.Equal(order, form.Songs().Select(s => s.SongHeader.Split(' ')[0]));
                     Assert.Equal(Enumerable.Range(1, order.Length), form.Songs().Select(s => s.ListIndex));
                 }
-                Move("Blessed Assurance", "sfButton1_Click", "Amazing", "Blessed", "What");
-                Move("Amazing Grace", "sfButton2_Click", "Blessed", "Amazing", "What");
-                Move("Blessed Assurance", "sfButton1_Click", "Blessed", "Amazing", "What");
-                Move("What a Friend We Have in Jesus", "sfButton2_Click", "Blessed", "Amazing", "What");
+                Move("Blessed Assurance", "btnUp_Click", "Amazing", "Blessed", "What");
+                Move("Amazing Grace", "btnDown_Click", "Blessed", "Amazing", "What");
+                Move("Blessed Assurance", "btnUp_Click", "Blessed", "Amazing", "What");
+                Move("What a Friend We Have in Jesus", "btnDown_Click", "Blessed", "Amazing", "What");
                 Move("Amazing Grace", "btnRemoveFromSelectedList_Click", "Blessed", "What");
                 ui.Answer = f => { if (f is SelectionListName dialog) dialog.txtListName.Text = name; return DialogResult.OK; };
                 form.Call("btnSaveList_Click", null, EventArgs.Empty);
@@ -61,7 +61,7 @@ namespace LyricsProjector.Tests
                     Assert.Equal(order, form.Songs().Select(s => s.SongHeader.Split(' ')[0]));
                 }
                 Open("Blessed", "What");
-                Move("What a Friend We Have in Jesus", "sfButton1_Click", "What", "Blessed");
+                Move("What a Friend We Have in Jesus", "btnUp_Click", "What", "Blessed");
                 ui.Answer = f => DialogResult.OK;
                 form.Call("btnSaveList_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => ui.Messages.Count == 2);
@@ -81,11 +81,11 @@ namespace LyricsProjector.Tests
                 string image = Path.GetTempFileName() + ".png";
                 new Bitmap(8, 8).Save(image, System.Drawing.Imaging.ImageFormat.Png);
                 form.Get<OpenFileDialog>("openFileDialog1").FileName = image;
-                form.Call("button1_Click", null, EventArgs.Empty);
+                form.Call("btnExtendedScreen_Click", null, EventArgs.Empty);
                 Label preview = form.Get<Label>("lblDisplay");
                 Label screen = Steps.Screen().Get<Label>("lblDisplay");
                 ui.WaitFor(() => screen.BackgroundImage != null && preview.BackgroundImage != null);
-                form.Call("button4_Click", null, EventArgs.Empty);
+                form.Call("btnClearBackgroundImage_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => screen.BackgroundImage == null && preview.BackgroundImage == null);
 
                 float size = SecondaryScreen.SongFont.Size;
@@ -112,7 +112,7 @@ namespace LyricsProjector.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.LicensedForm1();
-                form.Call("button5_Click", null, EventArgs.Empty);
+                form.Call("btnAddNew_Click", null, EventArgs.Empty);
                 form.Call("btnSave_Click", null, EventArgs.Empty);
                 ui.WaitFor(() => ui.Messages.Count == 1);
                 ui.ChooseLanguage(form, "Latina");
