@@ -96,9 +96,8 @@ namespace LyricsProjector
         {
             bool bSecondaryScreenfound = false;
             SecondaryScreen form = new SecondaryScreen(BackgroundColor, FontColor);
-            lblDisplay.BackColor = Color.FromArgb(Convert.ToInt32(BackgroundColor));
-            lblDisplay.ForeColor = Color.FromArgb(Convert.ToInt32(FontColor));
-            Screen screen = Screen.AllScreens[0];
+            lblDisplay.BackColor = Color.FromArgb(BackgroundColor);
+            lblDisplay.ForeColor = Color.FromArgb(FontColor);
 
             foreach (Screen screenValue in Screen.AllScreens)
             {
@@ -908,7 +907,6 @@ namespace LyricsProjector
                     DialogResult res = System.Windows.Forms.MessageBox.Show("Your lyrics projection settings have changed. Do you want to save these changes.", "Lyrics Projector", MessageBoxButtons.YesNo);
                     if (res == DialogResult.Yes)
                     {
-                        SettingsClass sc = new SettingsClass();
                         sc.UpdateXML("BackgroundColor", BackgroundColor.ToString());
                         sc.UpdateXML("FontColor", FontColor.ToString());
                         sc.UpdateXML("BackgroundImage", openFileDialog1.FileName);
@@ -1025,7 +1023,6 @@ namespace LyricsProjector
                 var currentIndex = SelectedSong.ListIndex;
                 if (currentIndex > 1)
                 {
-                    List<LyricsModels.LyricsModel> OrderAfterDelete = new List<LyricsModel>();
                     foreach (LyricsModel lm in SelectedLyricsList)
                     {
                         if (lm.ListIndex == currentIndex-1)
@@ -1050,7 +1047,6 @@ namespace LyricsProjector
                 var currentIndex = SelectedSong.ListIndex;
                 if (currentIndex < SelectedLyricsList.Count)
                 {
-                    List<LyricsModels.LyricsModel> OrderAfterDelete = new List<LyricsModel>();
                     foreach (LyricsModel lm in SelectedLyricsList)
                     {
                         if (lm.ListIndex == currentIndex+1)
