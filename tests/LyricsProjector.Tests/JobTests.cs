@@ -4,10 +4,10 @@ using LyricsModels;
 
 namespace LyricsProjector.Tests
 {
-    // One test a job of JOBS.md, through Form1 as Program joins it.
+    // One test for each thing the program does, through Form1 as Program joins it.
     public class JobTests
     {
-        // Job 1: started as a user starts it, the licence check refuses and the program exits: without registration
+        // Started as a user starts it, the licence check refuses and the program exits: without registration
         // keys, and with them, when the licence server refuses.
         [Theory]
         [InlineData("")]
@@ -24,7 +24,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 2: the update check offers a newer version, and says so when the update server cannot be reached.
+        // The update check offers a newer version, and says so when the update server cannot be reached.
         [Fact]
         public void UpdateCheckOffersNewVersion()
         {
@@ -53,7 +53,6 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 3
         [Fact]
         public void LanguagesFollowSelectOneAndSelectedSongs()
         {
@@ -65,7 +64,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 4: the grid lists the language's songs by name only, leaving out those already in the selected list.
+        // The grid lists the language's songs by name only, leaving out those already in the selected list.
         [Fact]
         public void BrowseListsSongsNotYetSelected()
         {
@@ -84,7 +83,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 5: typed key by key, begun before a language is chosen, "Search within song" lists the songs holding the
+        // Typed key by key, begun before a language is chosen, "Search within song" lists the songs holding the
         // word; the keys typed in the box project nothing of the song shown.
         [Fact]
         public void SearchFindsSongsByTypedWord()
@@ -105,7 +104,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 6: a click on a song shows its names and a box with a button for its chorus and each stanza.
+        // A click on a song shows its names and a box with a button for its chorus and each stanza.
         [Fact]
         public void SelectedSongShowsChorusAndStanzas()
         {
@@ -122,7 +121,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 7: a part's button or key puts it on the preview and the extended screen; Clear Display clears both.
+        // A part's button or key puts it on the preview and the extended screen; Clear Display clears both.
         [Fact]
         public void PartIsProjectedAndCleared()
         {
@@ -143,7 +142,6 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 8
         [Fact]
         public void ExtendedScreenOpensOnSecondMonitorAndCloses()
         {
@@ -159,7 +157,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 9: the font from the font dialog and the colours from the colour dialogs reach the preview and the screen.
+        // The font from the font dialog and the colours from the colour dialogs reach the preview and the screen.
         [Fact]
         public void FontAndColoursReachPreviewAndScreen()
         {
@@ -183,7 +181,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 10: a new song, saved, is listed under the language chosen; Edit and Save do nothing with no song shown.
+        // A new song, saved, is listed under the language chosen; Edit and Save do nothing with no song shown.
         [Fact]
         public void NewSongIsSavedToServer()
         {
@@ -206,7 +204,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 11: songs added by button and by double click are listed under Selected Songs, in order, each once; Remove
+        // Songs added by button and by double click are listed under Selected Songs, in order, each once; Remove
         // takes one out.
         [Fact]
         public void SelectedSongsListAddsShowsAndRemoves()
@@ -232,7 +230,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 12 and 13: the selected list is saved under the name asked, and opened again; with the server out of reach,
+        // The selected list is saved under the name asked, and opened again; with the server out of reach,
         // Open List says so.
         [Fact]
         public void SelectedListIsSavedAndOpened()
@@ -276,7 +274,7 @@ namespace LyricsProjector.Tests
             return f.DialogResult;
         };
 
-        // Job 14: on close, changed display settings are offered for saving, and Yes writes them.
+        // On close, changed display settings are offered for saving, and Yes writes them.
         [Fact]
         public void ClosingOffersToSaveChangedSettings()
         {
@@ -292,7 +290,7 @@ namespace LyricsProjector.Tests
             });
         }
 
-        // Job 15: the links are opened by the shell. Mono's shell runs a URL that it finds as a program on the PATH:
+        // The links are opened by the shell. Mono's shell runs a URL that it finds as a program on the PATH:
         // the test puts a program there for each link, which notes that it was opened.
         [Fact]
         public void LinksOpenInBrowser()

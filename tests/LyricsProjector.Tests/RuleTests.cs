@@ -3,7 +3,7 @@ using LyricsModels;
 
 namespace LyricsProjector.Tests
 {
-    // The rules, branches and error paths that the jobs rest on.
+    // The rules, branches and error paths that Form1's work rests on.
     public class RuleTests
     {
         // Title search matches the start of the English name only; "Search within song" looks inside the song's text.
