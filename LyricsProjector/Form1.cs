@@ -1198,11 +1198,7 @@ namespace LyricsProjector
         }
         private void sfGrid_CellDoubleClick(object sender, Syncfusion.WinForms.DataGrid.Events.CellClickEventArgs e)
         {
-            if (SelectedSong != null && !SelectedLyricsList.Contains(SelectedSong))
-            {
-                SelectedSong.ListIndex = SelectedLyricsList.Count + 1;
-                SelectedLyricsList.Add(SelectedSong);
-            }
+            btnAddtoSelectedSongs_Click(sender, e);
         }
         private async void btnSaveList_Click(object sender, EventArgs e)
         {
