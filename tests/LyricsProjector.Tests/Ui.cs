@@ -253,6 +253,13 @@ namespace LyricsProjector.Tests
         {
             form.BeginInvoke(new Action(form.Close));
             Application.Run(form);
+            // Mono posts each quit through the X server: one that comes back after the loop has ended is taken in here.
+            DateTime settled = DateTime.Now.AddMilliseconds(300);
+            while (DateTime.Now < settled)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         public static Button PartButton(this Form1 form, string text) => form.Get<Panel>("grpSelectedSong").Controls.OfType<Button>().First(b => b.Text == text);
